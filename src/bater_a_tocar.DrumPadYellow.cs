@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Pad that plays its clip and tints yellow while pressed.
+/// </summary>
+public class DrumPadYellow : MonoBehaviour 
+{
+	public AudioClip drum;
+
+	public void OnMouseDown() 
+	  {
+
+		audio.PlayOneShot(drum);
+
+		renderer.material.color = Color.yellow;
+
+	}
+
+	public void OnMouseUpAsButton()
+
+	{
+		// Release and exit both reset the colour to white.
+		renderer.material.color = Color.white;
+
+	}
+
+	public void OnMouseExit()
+
+	{
+		renderer.material.color = Color.white;
+	}
+
+	public void Main()
+    {
+
+	}
+
+}
