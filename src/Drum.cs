@@ -27,21 +27,21 @@ public class Drum : MonoBehaviour {
 				camara.position = new Vector3(-1.3f, camara.position.y, camara.position.z);
 				camara.position = new Vector3(camara.position.x, 0.23f, camara.position.z);
 				//elimino los botones
-				Destroy (GameObject.Find("boton derecha").GetComponent("boton derecha"));
+				Destroy (GameObject.Find("boton derecha").GetComponent("CameraDragRight"));
 				GameObject.Find("boton derecha").guiTexture.color = new Color(1,1,1,0);
-				 Destroy (GameObject.Find("boton izquierda").GetComponent("boton izquierda"));
+				 Destroy (GameObject.Find("boton izquierda").GetComponent("CameraDragLeft"));
 				GameObject.Find("boton izquierda").guiTexture.color = new Color(1,1,1,0);
-				 Destroy (GameObject.Find("boton Rack in").GetComponent("boton rack in"));
+				 Destroy (GameObject.Find("boton Rack in").GetComponent("RackMoveForward"));
 				GameObject.Find("boton Rack in").guiTexture.color = new Color(1,1,1,0);
-				 Destroy (GameObject.Find("boton rack out").GetComponent("boton rack out"));
+				 Destroy (GameObject.Find("boton rack out").GetComponent("RackMoveBackward"));
 				GameObject.Find("boton rack out").guiTexture.color = new Color(1,1,1,0);
 				
 				
 				GameObject.Find("Boton menu").guiTexture.color = new Color(1,1,1,0);
-				Destroy (GameObject.Find("Boton menu").GetComponent("boton salir"));
+				Destroy (GameObject.Find("Boton menu").GetComponent("MenuCloseButton"));
 				
 				GameObject.Find("Mover").guiTexture.color = new Color(1,1,1,0);
-				Destroy (GameObject.Find("Mover").GetComponent("llamar movimiento"));
+				Destroy (GameObject.Find("Mover").GetComponent("DrumKitToggle"));
 				
 				// The sign is only hidden; no script is removed from it.
 				GameObject.Find("cartel rackinout").guiTexture.color = new Color(1,1,1,0);
@@ -69,19 +69,19 @@ public class Drum : MonoBehaviour {
 				camara.position = new Vector3(camara.position.x, 0.6098785f, camara.position.z);
    				
    				//añado los botones		
-   				GameObject.Find("boton derecha").AddComponent("boton derecha");  
+   				GameObject.Find("boton derecha").AddComponent("CameraDragRight");  
    				GameObject.Find("boton derecha").guiTexture.color = new Color(1,1,1,1);
-   				GameObject.Find("boton izquierda").AddComponent("boton izquierda");
+   				GameObject.Find("boton izquierda").AddComponent("CameraDragLeft");
    				GameObject.Find("boton izquierda").guiTexture.color = new Color(1,1,1,1);
-   				GameObject.Find("boton Rack in").AddComponent("boton rack in");
+   				GameObject.Find("boton Rack in").AddComponent("RackMoveForward");
    				GameObject.Find("boton Rack in").guiTexture.color = new Color(1,1,1,1);
-   				GameObject.Find("boton rack out").AddComponent("boton rack out");
+   				GameObject.Find("boton rack out").AddComponent("RackMoveBackward");
    				GameObject.Find("boton rack out").guiTexture.color = new Color(1,1,1,1);
    
-   				GameObject.Find("Boton menu").AddComponent("boton salir");
+   				GameObject.Find("Boton menu").AddComponent("MenuCloseButton");
    				GameObject.Find("Boton menu").guiTexture.color = new Color(1,1,1,1);
    				
-   				GameObject.Find("Mover").AddComponent("llamar movimiento");
+   				GameObject.Find("Mover").AddComponent("DrumKitToggle");
    				GameObject.Find("Mover").guiTexture.color = new Color(1,1,1,1);
    				
    				GameObject.Find("cartel rackinout").guiTexture.color = new Color(1,1,1,1);

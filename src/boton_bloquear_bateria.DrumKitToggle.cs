@@ -7,7 +7,7 @@ public class DrumKitToggle : MonoBehaviour
 {
 	public GameObject placeholderObject;
 	
-	public string touchScriptName = "Movimiento de objetos touch";
+	public string touchScriptName = "TouchDragMover";
 
 	/// <summary>
 	/// Starts false, so the first valid press unlocks the kit.

@@ -13,9 +13,9 @@ public class MenuCloseButton : MonoBehaviour {
 		// Alpha 0 hides the button, but it keeps its collider.
 		GameObject.Find ("Boton menu").guiTexture.color = new Color(1,1,1,0);
 		// Removing the script by name means the hidden button no longer reacts to presses.
-		Destroy(GameObject.Find("Boton menu").GetComponent("boton salir"));
+		Destroy(GameObject.Find("Boton menu").GetComponent("MenuCloseButton"));
 		GameObject.Find ("Mover").guiTexture.color = new Color(1,1,1,0);
-		Destroy(GameObject.Find("Mover").GetComponent("llamar movimiento"));
+		Destroy(GameObject.Find("Mover").GetComponent("DrumKitToggle"));
 
 		GameObject.Find ("Boton drum").guiTexture.color = new Color(1,1,1,0);
 

@@ -7,7 +7,7 @@ public class TouchModeSwitch : MonoBehaviour
 {
 	public GameObject placeholderObject;
 
-	public string touchScriptName = "Movimiento de objetos touch";
+	public string touchScriptName = "TouchDragMover";
 
 	public void OnMouseDown() 
 	  {
@@ -20,9 +20,9 @@ public class TouchModeSwitch : MonoBehaviour
 		// Alpha 1 shows the buttons that the menu close had hidden.
 		GameObject.Find ("Boton menu").guiTexture.color = new Color(1,1,1,1);
 		// Adds back by name the scripts that opening the menu removed.
-		GameObject.Find ("Boton menu").AddComponent("boton salir");
+		GameObject.Find ("Boton menu").AddComponent("MenuCloseButton");
 		GameObject.Find ("Mover").guiTexture.color = new Color(1,1,1,1);
-		GameObject.Find ("Mover").AddComponent("llamar movimiento");
+		GameObject.Find ("Mover").AddComponent("DrumKitToggle");
 		GameObject.Find ("Boton drum").guiTexture.color = new Color(1,1,1,1);
 
 		// Removes the touch-move script from every kit piece, so the kit starts out locked.
