@@ -362,7 +362,6 @@ public class JobTests
 	{
 		Room();
 		Host.Pause(true);
-		Host.Frames(1);
 		Assert.Equal(new[] { "Game paused" }, Host.labels);
 		Host.Pause(false);
 		Assert.Empty(Host.labels);

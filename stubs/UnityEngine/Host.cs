@@ -145,8 +145,10 @@ namespace UnityEngine
 		/// </summary>
 		static void Send(MonoBehaviour b, string message, params object[] args)
 		{
+			if (b.destroyed)
+				return;
 			var method = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (b.destroyed || method == null)
+			if (method == null)
 				return;
 			try
 			{
