@@ -37,6 +37,7 @@ IEnumerator OnMouseDown()
 			onoff = false;
 			this.renderer.material.color= Color.white;
 			audio.Stop();
+			StopAllCoroutines();
 		}
 	}
 	

@@ -183,6 +183,11 @@ namespace UnityEngine
 			routines.Add(r);
 		}
 
+		internal static void Stop(MonoBehaviour owner)
+		{
+			routines.RemoveAll(r => r.owner == owner);
+		}
+
 		internal static void print(string line)
 		{
 			Console.WriteLine(line);

@@ -103,6 +103,10 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
+		public void StopAllCoroutines()
+		{
+			Host.Stop(this);
+		}
 	}
 
 	public class Transform : Component
