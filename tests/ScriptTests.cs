@@ -5,14 +5,14 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of the jobs table, then the branches they rest on; each runs the example's levels on the stand-in.
+/// One test for each thing the scripts do, then the branches they rest on; each runs the example's levels on the stand-in.
 /// The engine is static, so the tests stay in this one class, which xunit runs in turn.
 /// </summary>
-public class JobTests
+public class ScriptTests
 {
 	readonly StringWriter output = new StringWriter();
 
-	public JobTests()
+	public ScriptTests()
 	{
 		Levels.Register();
 		Console.SetOut(output);
